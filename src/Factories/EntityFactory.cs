@@ -10,6 +10,17 @@ namespace torneTec.Veos.Components.ModelController.Factories
     /// </summary>
     internal class EntityFactory : IEntityFactory
     {
+        private readonly ServiceFactory serviceFactory;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="EntityFactory"/> class.
+        /// </summary>
+        /// <param name="serviceFactory">The service factory whose state for a destroyed executable application is dropped.</param>
+        public EntityFactory(ServiceFactory serviceFactory)
+        {
+            this.serviceFactory = serviceFactory;
+        }
+
         /// <inheritdoc />
         public IExecutableApplication CreateExecutableApplication() => CreateExecutableApplication(Guid.NewGuid());
 
@@ -89,8 +100,6 @@ namespace torneTec.Veos.Components.ModelController.Factories
         public ITargetMachine CreateTargetMachine(Guid id) => new TargetMachine(id);
 
         /// <inheritdoc />
-        public void DestroyExecutableApplication(IExecutableApplication executableApplication)
-        {
-        }
+        public void DestroyExecutableApplication(IExecutableApplication executableApplication) => serviceFactory.Drop(executableApplication);
     }
 }

@@ -14,7 +14,9 @@ namespace torneTec.Veos.Components.ModelController
         /// </summary>
         public ModelController()
         {
-            EntityFactory = new EntityFactory();
+            ServiceFactory serviceFactory = new ServiceFactory();
+            ServiceFactory = serviceFactory;
+            EntityFactory = new EntityFactory(serviceFactory);
             ImmutableFactory = new ImmutableFactory();
         }
 
